@@ -11,6 +11,7 @@ using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using System.Threading;
 using Project_AutoPoint.BussinesOject;
 using Project_AutoPoint.Bussines.processClassAndStuden;
+using Project_AutoPoint.DataAccess.LoadMain.LoadTree;
 
 
 
@@ -79,7 +80,7 @@ namespace Project_AutoPoint.Code.AddList
             // Only the designer columns are kept, so the fixed cell indices used in the click
             // handler stay valid.
             grv_dsLopMH.AutoGenerateColumns = false;
-            grv_dsLopMH.DataSource = LT.listLopMonHoc(namhoc);
+            grv_dsLopMH.DataSource = new clsLoadTree().LoadLopMonHoc().Where(_lmh => _lmh.year == namhoc).ToList();
         }
 
         private void grv_dsLopMH_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -97,15 +98,16 @@ namespace Project_AutoPoint.Code.AddList
                 string hs = grv_dsLopMH.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
                 tbIdLMH.Text = grv_dsLopMH.Rows[e.RowIndex].Cells[7].FormattedValue.ToString();
                 // HeSoDiem is stored as three weights joined by '-', as built in getLopMomHoc. For
-                // example, "0.3-0.3-0.4" fills the boxes with 0.3, 0.3 and 0.4. An empty value
-                // resets all three to "0".
+                // example, "0.3-0.3-0.4" fills the boxes with 0.3, 0.3 and 0.4. A class downloaded
+                // from the service holds the mid-term weight alone, so "0.3" fills 0.3, 0.7 and 0.
+                // An empty value resets all three to "0".
                 if (hs != "")
                 {
                     string[] split = hs.Split(new Char[] { '-' });
 
                     tbHeSoDiem1.Text = split[0];
-                    tbHeSoDiem2.Text = split[1];
-                    tbHeSoDiem3.Text = split[2];
+                    tbHeSoDiem2.Text = split.Length > 1 ? split[1] : (1 - double.Parse(split[0])).ToString();
+                    tbHeSoDiem3.Text = split.Length > 2 ? split[2] : "0";
                 }
                 else
                 {

@@ -1,4 +1,5 @@
 using Project_AutoPoint.Bussines.loadMain;
+using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using Project_AutoPoint.Bussines.processClassAndStuden;
 using Project_AutoPoint.BussinesOject;
 using System;
@@ -281,6 +282,8 @@ namespace Project_AutoPoint.Code.service
                         if (SC.insertSubjectClass(lop) == -1)
                         {
  
+                            // The row carries no class id: an update goes to the stored class of that code.
+                            lop.idLMH = new busLoadTree().listLopMonHoc(term_id).Find(_lmh => _lmh.maLopMonHoc == malmh).idLMH;
                             // Cells[1] is the maLMH column, by its position in Columns.AddRange.
                             if (MessageBox.Show("Lớp môn học " + dataGridView1.Rows[i].Cells[1].FormattedValue.ToString() + " đã tồn tại bạn muốn cập nhập lại?", "Lớp môn học đã tồn tại", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
                             { SC.updateSubjectClass(lop); luu++; }

@@ -22,6 +22,8 @@ namespace Project_AutoPoint.DataAccess.login
                     HoTen = _user.HoTen,
                     Password= _user.Passwork,
                     UserName=_user.UserName,
+                    CoSoDaoTao = _user.TenCoSoDaoTao,
+                    Link_Daotao = _user.Link_Daotao,
                     MaGiaoVien=_user.MaGiaoVien
                 });
                 return listUser.FirstOrDefault();

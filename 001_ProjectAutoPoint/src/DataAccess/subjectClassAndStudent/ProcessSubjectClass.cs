@@ -34,7 +34,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-               var sv=DR.tbSinhViens.Where(_lmh => _lmh.idLopMonHoc == LMH.idLMH).First();
+               foreach (var sv in DR.tbSinhViens.Where(_lmh => _lmh.idLopMonHoc == LMH.idLMH))
                 sv.maLopMonHoc = LMH.maLopMonHoc;
                 DR.SaveChanges();
             }
