@@ -499,7 +499,15 @@ namespace Project_AutoPoint.Code.process
             // The merged file is saved to the current directory and opened with the program
             // Windows associates with .pdf files.
             newdDoc.Save(pathin);
-            Process.Start(pathin);
+            try
+            {
+                Process.Start(pathin);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono on Linux does not hand a document to the desktop's opener itself.
+                Process.Start("xdg-open", pathin);
+            }
         }
 
         private void tsb_Export_Click(object sender, EventArgs e)
