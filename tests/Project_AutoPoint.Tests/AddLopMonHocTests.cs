@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using Project_AutoPoint.Bussines.processClassAndStuden;
@@ -11,8 +10,7 @@ using Xunit;
 namespace Project_AutoPoint.Tests
 {
     /// <summary>
-    /// Screen AddLopMonHoc on a term, shown under Xvfb, driven through its own handlers. The
-    /// paths that end in a MessageBox are left out: a modal box would stop the run.
+    /// Screen AddLopMonHoc on a term, shown under Xvfb, driven through its own handlers.
     /// </summary>
     public class AddLopMonHocTests : IDisposable
     {
@@ -37,12 +35,12 @@ namespace Project_AutoPoint.Tests
 
         private T Get<T>(string name)
         {
-            return (T)typeof(AddLopMonHoc).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Ui.Get<T>(form, name);
         }
 
         private object Call(string name, params object[] args)
         {
-            return typeof(AddLopMonHoc).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+            return Ui.Call(form, name, args);
         }
 
         private int Row(string code)
@@ -103,11 +101,30 @@ namespace Project_AutoPoint.Tests
         }
 
         [Fact]
+        public void Missing_fields_wrong_weights_and_codes_in_use_show_the_message_and_store_nothing()
+        {
+            Func<string[]> save = () => Ui.Answer(DialogResult.OK, () => Get<Button>("button1").PerformClick()).ToArray();
+            Get<TextBox>("tbTenLMH").Text = "Tên E";
+            Get<TextBox>("tbMaKyThi").Text = "KT5";
+            Assert.Equal(new[] { "Bạn cần nhập đầy đủ thông tin mã lớp môn học" }, save());
+            Get<TextBox>("tbMaLMH").Text = "E1";
+            Get<TextBox>("tbHeSoDiem1").Text = "0.5";
+            Assert.Equal(new[] { "Tổng 3 điểm thành phần phải bằng 1" }, save());
+            Get<TextBox>("tbMaLMH").Text = "C1";
+            Get<TextBox>("tbHeSoDiem2").Text = "0.5";
+            Assert.Equal(new[] { "Mã lớp môn học đã được khỏi tạo" }, save());
+            ClickCell("edit", "A1");
+            Get<TextBox>("tbMaLMH").Text = "B1";
+            Assert.Equal(new[] { "Mã lớp môn học đã sử dụng, bạn vui lòng nhập mã khác" }, save());
+            Assert.Equal(new[] { "A1", "B1" }, new busLoadTree().listLopMonHoc("20241").Select(l => l.maLopMonHoc).OrderBy(c => c));
+        }
+
+        [Fact]
         public void Deleting_removes_the_class_and_its_students()
         {
             int id = new busLoadTree().listLopMonHoc("20241").Single(l => l.maLopMonHoc == "A1").idLMH;
             TestDb.AddStudents(id, 2, "6-8-0");
-            Call("DeleteRows", id);
+            Assert.Equal(new[] { "Bạn chắc chắn muốn xóa dòng này?" }, Ui.Answer(DialogResult.Yes, () => ClickCell("delete", "A1")));
             Assert.Single(Get<DataGridView>("grv_dsLopMH").Rows);
             Assert.Equal(0, new subjectClass().CountStudentClass(id));
         }

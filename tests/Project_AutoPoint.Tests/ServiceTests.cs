@@ -32,17 +32,9 @@ namespace Project_AutoPoint.Tests
             server.StandardOutput.ReadLine();
         }
 
-        /// <summary>
-        /// The proxy runs in an AppDomain of its own: under Mono, once System.Web.Services has read
-        /// its configuration, the connection strings of a test host's AppDomain config file are no
-        /// longer found (the program itself reads them from its exe's config, which it keeps).
-        /// </summary>
         private static DaotaoService Service(string url)
         {
-            AppDomain domain = AppDomain.CreateDomain("proxy", null, AppDomain.CurrentDomain.SetupInformation);
-            DaotaoService ws = (DaotaoService)domain.CreateInstanceAndUnwrap(typeof(DaotaoService).Assembly.FullName, typeof(DaotaoService).FullName);
-            ws.Url = url;
-            return ws;
+            return new DaotaoService { Url = url };
         }
 
         public void Dispose()

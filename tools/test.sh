@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests (MariaDB must be running: tools/start-db.sh).
+set -e
+here=$(cd "$(dirname "$0")/.." && pwd)
+export MONO_IOMAP=all LANG=${LANG:-C.UTF-8}
+dotnet build "$here/tests/Project_AutoPoint.Tests/Project_AutoPoint.Tests.csproj" -v q -nologo
+cd "$here/tests/Project_AutoPoint.Tests/bin/Debug/net48"
+xvfb-run -a mono xunit.console.exe Project_AutoPoint.Tests.dll -noappdomain
