@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using System.Threading;
 using Project_AutoPoint.BussinesOject;
 using Project_AutoPoint.Bussines.processClassAndStuden;
@@ -24,7 +23,6 @@ namespace Project_AutoPoint.Code.AddList
     [System.ComponentModel.DesignerCategory("Form")]
     public class AddLopMonHoc : Form
     {
-        private busLoadTree LT;
         private bool statusEdit;
         private subjectClass SC;
 
@@ -76,7 +74,6 @@ namespace Project_AutoPoint.Code.AddList
         public static string namhoc = "";
         void loadTable()
         {
-            LT = new busLoadTree();
             // Only the designer columns are kept, so the fixed cell indices used in the click
             // handler stay valid.
             grv_dsLopMH.AutoGenerateColumns = false;
