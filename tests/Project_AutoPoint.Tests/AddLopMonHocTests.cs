@@ -48,10 +48,16 @@ namespace Project_AutoPoint.Tests
             return Get<DataGridView>("grv_dsLopMH").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == code).Index;
         }
 
+        /// <summary>
+        /// Clicks the cell as a user does: through the grid's own OnMouseClick at the cell's
+        /// position, then lets the form handle what the click queued.
+        /// </summary>
         private void ClickCell(string column, string code)
         {
             DataGridView grid = Get<DataGridView>("grv_dsLopMH");
-            Call("grv_dsLopMH_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(grid.Columns[column].Index, Row(code), 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, Row(code), false);
+            Ui.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+            Application.DoEvents();
         }
 
         private string[] Weights()
@@ -78,7 +84,7 @@ namespace Project_AutoPoint.Tests
             Get<TextBox>("tbHeSoDiem2").Text = "0.7";
             Get<Button>("button1").PerformClick();
             LopMonHocObject d = new busLoadTree().listLopMonHoc("20241").Single(l => l.maLopMonHoc == "D1");
-            Assert.Equal(new object[] { "Tên D", "KT4", 0 }, new object[] { d.TenLopMonHoc, d.maKyThi, d.SiSo });
+            Assert.Equal(new object[] { "Tên D", "KT4", 40 }, new object[] { d.TenLopMonHoc, d.maKyThi, d.SiSo });
             Assert.Equal("0.3-0.7-0", new busLoadTree().GetLopMonHocbyIdLMH(d.idLMH.ToString()) == null ? null : Get<DataGridView>("grv_dsLopMH").Rows[Row("D1")].Cells[4].Value);
             Assert.Equal("", Get<TextBox>("tbMaLMH").Text);
         }
@@ -120,11 +126,13 @@ namespace Project_AutoPoint.Tests
         }
 
         [Fact]
-        public void Deleting_removes_the_class_and_its_students()
+        public void Deleting_the_last_row_removes_the_class_and_its_students_and_keeps_the_screen()
         {
-            int id = new busLoadTree().listLopMonHoc("20241").Single(l => l.maLopMonHoc == "A1").idLMH;
+            DataGridView grid = Get<DataGridView>("grv_dsLopMH");
+            string last = (string)grid.Rows[grid.Rows.Count - 1].Cells[0].Value;
+            int id = new busLoadTree().listLopMonHoc("20241").Single(l => l.maLopMonHoc == last).idLMH;
             TestDb.AddStudents(id, 2, "6-8-0");
-            Assert.Equal(new[] { "Bạn chắc chắn muốn xóa dòng này?" }, Ui.Answer(DialogResult.Yes, () => ClickCell("delete", "A1")));
+            Assert.Equal(new[] { "Bạn chắc chắn muốn xóa dòng này?" }, Ui.Answer(DialogResult.Yes, () => ClickCell("delete", last)));
             Assert.Single(Get<DataGridView>("grv_dsLopMH").Rows);
             Assert.Equal(0, new subjectClass().CountStudentClass(id));
         }

@@ -238,7 +238,8 @@ namespace Project_AutoPoint.Code.AddList
             SC = new subjectClass();
             if (SC.deleteSubjectClass(idLMH) == 1)
             {
-                loadTable();
+                // The grid reads the clicked cell again after CellMouseClick: reload once it is done.
+                BeginInvoke(new MethodInvoker(loadTable));
                 cancel();
             }
             else

@@ -68,6 +68,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
                 _lmh.MaLopMonHoc = LMH.maLopMonHoc;
                 _lmh.Namhoc = LMH.year;
                 _lmh.TenLopMonHoc = LMH.TenLopMonHoc;
+                _lmh.SiSo = LMH.SiSo;
                 _lmh.HeSoDiemThanhPhan = LMH.HeSoDiem;
                 _lmh.idLMH = newIdLMH();
                 _lmh.DonVi = LMH.DonVi;
