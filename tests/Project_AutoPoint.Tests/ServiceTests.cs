@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using Project_AutoPoint.BussinesOject;
@@ -75,6 +77,24 @@ namespace Project_AutoPoint.Tests
             LopMonHocObject1 phy = Rows()[1];
             Assert.Equal(new[] { "Cơ - Nhiệt", "0.4", "0.6", "Khoa Toán" }, new[] { phy.TenLopMonHoc, phy.HeSoDiem, phy.HeSoDiemCuoiKy, phy.DonVi });
             Assert.Equal(new[] { "", "1" }, new[] { Rows()[2].HeSoDiem, Rows()[2].HeSoDiemCuoiKy });
+        }
+
+        [Fact]
+        public void The_services_weighting_is_read_with_its_dot_where_the_culture_writes_a_comma()
+        {
+            new Project_AutoPoint.Bussines.loadMain.loadYear_services().AddNewYear("Học kỳ 2 năm 2024-2025", "20242");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("vi-VN");
+                Open();
+                Ui.Get<CheckBox>(form, "chkLimitedByGV").Checked = false;
+                Assert.Equal("0,6", Rows()[1].HeSoDiemCuoiKy);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -159,7 +159,7 @@ namespace Project_AutoPoint.Code.service
                     }
                     else
                     {
-                        trongsocuoiky = (1f - float.Parse(hesodiem)).ToString();
+                        trongsocuoiky = (1f - float.Parse(hesodiem, System.Globalization.CultureInfo.InvariantCulture)).ToString();
                     }
                     // The section id goes into maKyThi. The unit code is turned into its display
                     // text by subjectClass.
