@@ -41,7 +41,7 @@ namespace Project_AutoPoint.Tests
             Assert.False(LYS.AddNewYear("again", "20241"));
             Assert.Equal(new[] { "Học kỳ 2 năm 2024-2025", "Học kỳ 1 năm 2024-2025" }, LT.listYear().Select(y => y.year));
             Assert.Equal("Học kỳ 1 năm 2024-2025", LT.getNameYear("20241"));
-            Assert.NotEqual("", LT.getNameYear("19991"));
+            Assert.Equal("", LT.getNameYear("19991"));
         }
 
         [Fact]
@@ -148,10 +148,18 @@ namespace Project_AutoPoint.Tests
             int id = AddClass("A", "20241", "0.3");
             new clsStudentPoint().InsertListPoint("1-2-3", id, 1);
             new clsStudentPoint().InsertListPoint("4-5-6", id, 1);
+            new clsStudentPoint().InsertListPoint("7-8-9", AddClass("B", "20241", "0.3"), 1);
+            Assert.Equal(new[] { "4-5-6" }, new clsPrintTablePoint().getPointLMH(id.ToString()).Select(d => d.ListDiem));
             printTablePoint PTP = new printTablePoint();
             Assert.Equal("4-5-6", PTP.getPointLMH(id.ToString(), 1).ListDiem);
             Assert.Equal("", PTP.getPointLMH(id.ToString(), 2).ListDiem);
             Assert.Equal("", PTP.getPointLMH("x", 1).ListDiem);
+        }
+
+        [Fact]
+        public void Points_of_a_student_that_is_not_stored_are_not_taken_as_saved()
+        {
+            Assert.Throws<InvalidOperationException>(() => new clsStudentPoint().UpdateStudentPoint(new SinhVienObject { idSinhVien = 1, DiemThanhPhan = "1-2-3" }));
         }
     }
 }

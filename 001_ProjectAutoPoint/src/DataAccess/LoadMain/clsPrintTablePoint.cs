@@ -10,8 +10,8 @@ namespace Project_AutoPoint.DataAccess.LoadMain
     {
         DataEntities2 DR;
         /// <summary>
-        /// Rows come back with the highest No first. If the query fails, the result is the empty
-        /// list, never null.
+        /// The class's rows, with the highest No first. If the query fails, including an id that is
+        /// not a number, the result is the empty list, never null.
         /// </summary>
         public List<LmhDiemObject> getPointLMH(string idlmh)
         {
@@ -19,7 +19,8 @@ namespace Project_AutoPoint.DataAccess.LoadMain
             List<LmhDiemObject> lmhDiems = new List<LmhDiemObject>();
             try
             {
-                var query = (from _user in DR.tbLopMH_Diem.OrderByDescending(_user => _user.No)
+                int id = int.Parse(idlmh);
+                var query = (from _user in DR.tbLopMH_Diem.Where(_user => _user.idLMH == id).OrderByDescending(_user => _user.No)
                              select new LmhDiemObject
                              {
                                  idLMH = _user.idLMH,

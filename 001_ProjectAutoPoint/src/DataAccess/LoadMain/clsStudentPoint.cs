@@ -11,7 +11,8 @@ namespace Project_AutoPoint.DataAccess.LoadMain
         DataEntities2 DR;
 
         /// <summary>
-        /// If no student has this id, First throws, the error is swallowed and nothing is saved.
+        /// If no student has this id, or the save fails, nothing is saved and the error reaches the
+        /// caller.
         /// </summary>
         internal void UpdateStudentPoint(SinhVienObject sinhVienObject)
         {
@@ -26,7 +27,7 @@ namespace Project_AutoPoint.DataAccess.LoadMain
             }
             catch
             {
-                
+                throw;
             }
         }
 

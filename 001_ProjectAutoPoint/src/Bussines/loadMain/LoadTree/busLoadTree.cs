@@ -21,8 +21,8 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
             return LT.LoadYear().OrderByDescending(e => e.year).ToList();
         }
         /// <summary>
-        /// Any failure, including no year with this id, comes back as the exception's message
-        /// string rather than being thrown.
+        /// Any failure, including no year with this id, gives an empty name rather than being
+        /// thrown.
         /// </summary>
         public string getNameYear(string year)
         {
@@ -31,9 +31,9 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
                 List<yearObject> YO = listYear();
                 return YO.Where(_year => _year.idNamhoc == year).Select(_year => _year.year).First();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                return ex.Message;
+                return "";
             }
         }
         /// <summary>
