@@ -97,8 +97,10 @@ namespace Project_AutoPoint.Tests
             foreach (string expected in new[] { "Nguyễn Văn E005 | 06/03/2004 | K68 |", "| 6-8 | 7.4 | 1", "| 7.4 | 2",
                 "Trần Thị B | http://daotao.x | Trường Đại học X", "MAT1041 3 | Giải tích 1 | Học kỳ 1 năm 2024-2025 | 0.3 | 5 | KT01 | KHOA TOÁN" })
                 Assert.Contains(expected, page1);
-            Assert.Contains("Nguyễn Văn A001 | 02/03/2004 | K68 | | 6-8 | 7.4 | 5", Text("BangDiem_" + id + "_P3.pdf"));
-            Assert.Equal("Bạn chưa nhập điểm cho danh sách sinh viên", Ui.Get<Label>(form, "label1").Text);
+            string page3 = Text("BangDiem_" + id + "_P3.pdf");
+            Assert.Contains("Nguyễn Văn A001 | 02/03/2004 | K68 | | 6-8 | 7.4 | 5", page3);
+            Assert.Contains("show_CrystalReport_end.rpt", page3);
+            Assert.Equal(new[] { "1/3", "" }, new[] { Ui.Get<TextBox>(form, "tb_page").Text, Ui.Get<Label>(form, "label1").Text });
         }
 
         [Fact]

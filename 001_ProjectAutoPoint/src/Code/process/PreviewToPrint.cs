@@ -99,8 +99,7 @@ namespace Project_AutoPoint.Code.process
             // weights and codes used by the student query and the barcode text.
             GetInfoLMH(_idLMH);
             loadCrystal(_idLMH, _temNo);
-            // Export loads every page into the viewer in turn, so after loading the viewer shows
-            // the last page, while PageIndex is still 1.
+            // Export loads every page into the viewer in turn, then shows page PageIndex (1) again.
             ExportToPDF();
         }
 
@@ -494,7 +493,10 @@ namespace Project_AutoPoint.Code.process
                 {
                     newdDoc.AddPage(page);
                 }
+                doc.Dispose();
+                file.Dispose();
             }
+            loadCrystal(_idLMH, PageIndex);
             string pathin = "BangDiem_" + _idLMH.ToString() + ".pdf";
             // The merged file is saved to the current directory and opened with the program
             // Windows associates with .pdf files.
@@ -626,6 +628,8 @@ namespace Project_AutoPoint.Code.process
             {
                 components.Dispose();
             }
+            if (disposing)
+                rptDoc.Close();
             base.Dispose(disposing);
         }
 
