@@ -174,12 +174,13 @@ namespace Project_AutoPoint.Code.AddList
                 {
                     // In the update and insert results, 1 means success and -1 means the class
                     // code is already in use. Any other value is shown as a failed save.
-                    if (SC.updateSubjectClass(getLopMomHoc()) == 1)
+                    int kq = SC.updateSubjectClass(getLopMomHoc());
+                    if (kq == 1)
                     {
                         loadTable();
                         cancel();
                     }else
-                        if (SC.updateSubjectClass(getLopMomHoc()) == -1)
+                        if (kq == -1)
                         {
                             MessageBox.Show("Mã lớp môn học đã sử dụng, bạn vui lòng nhập mã khác");
                         }
@@ -189,13 +190,14 @@ namespace Project_AutoPoint.Code.AddList
                 else
                 {
                     
-                    if (SC.insertSubjectClass(getLopMomHoc()) == 1)
+                    int kq = SC.insertSubjectClass(getLopMomHoc());
+                    if (kq == 1)
                     {
                         loadTable();
                         cancel();
                     }
                     else 
-                        if(SC.insertSubjectClass(getLopMomHoc())==-1)
+                        if(kq==-1)
                         {
                             MessageBox.Show("Mã lớp môn học đã được khỏi tạo");
                         }
@@ -336,10 +338,10 @@ namespace Project_AutoPoint.Code.AddList
             {
                 tbHeSoDiem1.Text = "0";
             }
-            // Prefixing the separator lets a leading-dot entry parse. For example, ".5" becomes
-            // "0.5", and double.Parse then rewrites "0.50" as "0.5". A box that is empty or holds
-            // a lone "." is set to "0" first.
-            string hs1 = tbHeSoDiem1.Text.Replace(".", "0.");
+            // A 0 before a leading separator lets a leading-dot entry parse. For example, ".5"
+            // becomes "0.5", and double.Parse then rewrites "0.50" as "0.5". A box that is empty
+            // or holds a lone "." is set to "0" first.
+            string hs1 = tbHeSoDiem1.Text.StartsWith(".") ? "0" + tbHeSoDiem1.Text : tbHeSoDiem1.Text;
             tbHeSoDiem1.Text = double.Parse(hs1).ToString();
         }
 
@@ -386,7 +388,7 @@ namespace Project_AutoPoint.Code.AddList
             {
                 tbHeSoDiem2.Text = "0";
             }
-            string hs1 = tbHeSoDiem2.Text.Replace(".", "0.");
+            string hs1 = tbHeSoDiem2.Text.StartsWith(".") ? "0" + tbHeSoDiem2.Text : tbHeSoDiem2.Text;
             tbHeSoDiem2.Text = double.Parse(hs1).ToString();
         }
 
@@ -433,7 +435,7 @@ namespace Project_AutoPoint.Code.AddList
             {
                 tbHeSoDiem3.Text = "0";
             }
-            string hs1 = tbHeSoDiem3.Text.Replace(".", "0.");
+            string hs1 = tbHeSoDiem3.Text.StartsWith(".") ? "0" + tbHeSoDiem3.Text : tbHeSoDiem3.Text;
             tbHeSoDiem3.Text = double.Parse(hs1).ToString();
         }
 

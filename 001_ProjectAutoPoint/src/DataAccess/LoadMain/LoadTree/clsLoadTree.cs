@@ -30,7 +30,7 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
         {
             List<LopMonHocObject> ls = new List<LopMonHocObject>();
             DR = new DataEntities2();
-            ls = DR.tbLopMonHocs.OrderByDescending(_user=>_user.Namhoc).Select(_user => new LopMonHocObject()
+            ls = DR.tbLopMonHocs.Select(_user => new LopMonHocObject()
             {
                maLopMonHoc =_user.MaLopMonHoc,
                TenLopMonHoc=_user.TenLopMonHoc,
@@ -40,7 +40,7 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
                maKyThi =_user.maKyThi,
                DonVi =_user.DonVi,
                SiSo=_user.SiSo ,
-            }).Distinct().ToList();
+            }).Distinct().OrderByDescending(_lmh => _lmh.year).ToList();
             return ls;
         }
 
