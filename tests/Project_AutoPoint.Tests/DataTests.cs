@@ -62,7 +62,7 @@ namespace Project_AutoPoint.Tests
             AddClass("C", "20241", "");
             var list = LT.listLopMonHoc("20241").ToDictionary(l => l.maLopMonHoc);
             Assert.Equal(new[] { "0.3", "0.7" }, new[] { list["A"].HeSoDiem, list["A"].HeSoDiemCuoiKy });
-            Assert.Equal(new[] { "0", "1" }, new[] { list["B"].HeSoDiem, list["B"].HeSoDiemCuoiKy });
+            Assert.Equal(new[] { "0.3", "0.7" }, new[] { list["B"].HeSoDiem, list["B"].HeSoDiemCuoiKy });
             Assert.Equal(new[] { "0", "1" }, new[] { list["C"].HeSoDiem, list["C"].HeSoDiemCuoiKy });
             Assert.Equal("Khoa Toán", LT.GetLopMonHocbyIdLMH(list["A"].idLMH.ToString()).DonVi);
             Assert.Null(list["A"].DonVi);

@@ -158,6 +158,7 @@ namespace Project_AutoPoint.Tests
             if (Directory.Exists(printed))
                 Directory.Delete(printed, true);
             Assert.Single(Ui.Answer(DialogResult.OK, () => Click("btnPrint")));
+            Assert.Equal("1/3", Ui.Get<TextBox>(form, "tb_page").Text);
             string[] pages = Directory.GetFiles(printed).OrderBy(f => f).Select(Text).ToArray();
             Assert.Equal(3, pages.Length);
             Assert.Contains("| 1\n", pages[0]);

@@ -611,7 +611,8 @@ namespace Project_AutoPoint.Code.process
                 int sl = dlgpri.PrinterSettings.Copies;
                 // Each page is reloaded into the report and printed on its own. PrintToPrinter
                 // prints page 1 of each loaded report, not collated, so printing pages 2 to 3 with
-                // 2 copies gives page 2 twice, then page 3 twice.
+                // 2 copies gives page 2 twice, then page 3 twice. The viewer then shows page PageIndex
+                // again.
                 for (int i = indexfrom; i <= indexend; i++)
                 {
                     skipRow = (i - 1) * CoutRow;
@@ -619,6 +620,7 @@ namespace Project_AutoPoint.Code.process
                     rptDoc.PrintOptions.PrinterName = dlgpri.PrinterSettings.PrinterName;
                     rptDoc.PrintToPrinter(sl, false, 1, 1);
                 }
+                loadCrystal(_idLMH, PageIndex);
             }
         }
 

@@ -37,8 +37,8 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
             }
         }
         /// <summary>
-        /// The final-exam weight is the complement of the mid-term weight, so "0.3" gives "0.7". An
-        /// empty or unparsable weight gives "1", putting full weight on the final.
+        /// The final-exam weight is the complement of the mid-term weight, so "0.3" and "0.3-0.7-0"
+        /// give "0.7". An empty or unparsable weight gives "1", putting full weight on the final.
         /// </summary>
         private string getDiemCuoiKy(string diemGiuaKy)
         {
@@ -46,7 +46,7 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
             {
                 if (diemGiuaKy != "")
                 {
-                    double dgk = 1 - double.Parse(diemGiuaKy);
+                    double dgk = 1 - double.Parse(diemGiuaKy.Split('-')[0]);
                     return dgk.ToString();
                 }
                 return "1";
@@ -57,15 +57,16 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
             }
         }
         /// <summary>
-        /// Returns the input unchanged when it parses as a number, otherwise "0". Paired with
-        /// getDiemCuoiKy, an empty weight becomes 0 and 1, which still sum to 1.
+        /// Returns the first weight of the input ("0.3-0.7-0" gives "0.3") when it parses as a
+        /// number, otherwise "0". Paired with getDiemCuoiKy, an empty weight becomes 0 and 1, which
+        /// still sum to 1.
         /// </summary>
         private string getDiemGiuaKy(string diemGiuaKy)
         {
             try
             {
-                double dgk = double.Parse(diemGiuaKy);
-                return diemGiuaKy;
+                double dgk = double.Parse(diemGiuaKy.Split('-')[0]);
+                return diemGiuaKy.Split('-')[0];
             }
             catch
             {
