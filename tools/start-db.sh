@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB on 127.0.0.1:3306 (data in ${AUTOPOINT_DB_DIR:-/tmp/autopoint-db}) and makes the
-# database `autopoint` with the tables of 001_ProjectAutoPoint/db/schema.sql, if they are not there.
+# database `autopoint` with the tables of Project_AutoPoint/db/schema.sql, if they are not there.
 set -e
 dir=${AUTOPOINT_DB_DIR:-/tmp/autopoint-db}
 here=$(cd "$(dirname "$0")/.." && pwd)
@@ -19,4 +19,4 @@ if ! mariadb -h 127.0.0.1 -P 3306 -u root -e 'select 1' >/dev/null 2>&1; then
   done
 fi
 mariadb -h 127.0.0.1 -P 3306 -u root -e 'CREATE DATABASE IF NOT EXISTS autopoint CHARACTER SET utf8mb4'
-mariadb -h 127.0.0.1 -P 3306 -u root autopoint < "$here/001_ProjectAutoPoint/db/schema.sql"
+mariadb -h 127.0.0.1 -P 3306 -u root autopoint < "$here/Project_AutoPoint/db/schema.sql"

@@ -21,14 +21,14 @@ namespace Project_AutoPoint.Tests
         private static string FindRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "001_ProjectAutoPoint")))
+            while (!Directory.Exists(Path.Combine(dir, "Project_AutoPoint")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             return dir;
         }
 
         public static void Reset()
         {
-            string schema = File.ReadAllText(Path.Combine(Root, "001_ProjectAutoPoint", "db", "schema.sql"));
+            string schema = File.ReadAllText(Path.Combine(Root, "Project_AutoPoint", "db", "schema.sql"));
             Sql("SET sql_notes = 0; CREATE DATABASE IF NOT EXISTS autopoint_test CHARACTER SET utf8mb4; USE autopoint_test; " + schema
                 + " DELETE FROM tbNamHoc; DELETE FROM tbLopMonHoc; DELETE FROM tbSinhVien; DELETE FROM tbLopMH_Diem;"
                 + " DELETE FROM tbUser; DELETE FROM Univesity;");
