@@ -52,9 +52,9 @@ namespace Project_AutoPoint.Tests
             return form;
         }
 
-        private List<LopMonHocObject1> Rows()
+        private List<LopMonHocObject> Rows()
         {
-            return (List<LopMonHocObject1>)Ui.Get<DataGridView>(form, "dataGridView1").DataSource;
+            return (List<LopMonHocObject>)Ui.Get<DataGridView>(form, "dataGridView1").DataSource;
         }
 
         private IEnumerable<string> Saved(string namhoc)
@@ -74,7 +74,7 @@ namespace Project_AutoPoint.Tests
             Assert.Equal(new[] { "INT3306 1" }, Rows().Select(r => r.maLopMonHoc));
             Ui.Get<CheckBox>(form, "chkLimitedByGV").Checked = false;
             Assert.Equal(new[] { "MAT1041 3", "PHY1100 2", "INT3306 1" }, Rows().Select(r => r.maLopMonHoc));
-            LopMonHocObject1 phy = Rows()[1];
+            LopMonHocObject phy = Rows()[1];
             Assert.Equal(new[] { "Cơ - Nhiệt", "0.4", "0.6", "Khoa Toán" }, new[] { phy.TenLopMonHoc, phy.HeSoDiem, phy.HeSoDiemCuoiKy, phy.DonVi });
             Assert.Equal(new[] { "", "1" }, new[] { Rows()[2].HeSoDiem, Rows()[2].HeSoDiemCuoiKy });
         }

@@ -3,7 +3,6 @@ using Project_AutoPoint.Bussines.loadMain.LoadTree;
 using Project_AutoPoint.Bussines.processClassAndStuden;
 using Project_AutoPoint.BussinesOject;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
@@ -20,7 +19,7 @@ namespace Project_AutoPoint.Code.service
     public class addClass : Form
     {
         private loadYear_services LYS;
-        private Project_AutoPoint.localhost.DaotaoService _webservice;
+        private DaotaoService _webservice;
         private bool IsHeaderCheckBoxClicked;
         private subjectClass SC;
         private IContainer components;
@@ -50,7 +49,7 @@ namespace Project_AutoPoint.Code.service
             // SelectedValueChanged, which fetches sections through _webservice.
             this.initializeWebserice();
             // Turned off before any binding, so only the designer columns show. They map to
-            // LopMonHocObject1 through DataPropertyName.
+            // LopMonHocObject through DataPropertyName.
             this.dataGridView1.AutoGenerateColumns = false;
             LoadHocKy();
 
@@ -72,7 +71,7 @@ namespace Project_AutoPoint.Code.service
         /// Returns false on an empty term list or any exception. Only terms that checkYear accepts
         /// are added to the local store.
         /// </summary>
-        private bool ResyncHocKy(Project_AutoPoint.localhost.DaotaoService webService)
+        private bool ResyncHocKy(DaotaoService webService)
         {
             progressBar1.Visible = true;
             progressBar1.Show();
@@ -113,14 +112,14 @@ namespace Project_AutoPoint.Code.service
         /// Rebuilds the whole grid for one term. On an error, the rows built before the failure are
         /// still bound.
         /// </summary>
-        private void loadListLMH(string namhoc, Project_AutoPoint.localhost.DaotaoService webService)
+        private void loadListLMH(string namhoc, DaotaoService webService)
         {
-            List<LopMonHocObject1> list = new List<LopMonHocObject1>();
+            List<LopMonHocObject> list = new List<LopMonHocObject>();
             try
             {
                 
-                LopMonHocObject1 lop;
-                string mt = "";
+                LopMonHocObject lop;
+                string makythi = "";
                 string malmh = "";
                 string tenlmh = "";
                 string hesodiem = "";
@@ -136,10 +135,10 @@ namespace Project_AutoPoint.Code.service
                 {
                     data = webService.GetListLopMonHocByTerm(namhoc);
                 }
-                foreach (Project_AutoPoint.localhost.ObjectLopMonhoc o in data)
+                foreach (ObjectLopMonhoc o in data)
                 {
                     
-                    mt = "";
+                    makythi = "";
                     malmh = "";
                     tenlmh = "";
                     hesodiem = "";
@@ -147,7 +146,7 @@ namespace Project_AutoPoint.Code.service
                     donvi = "";
                     malmh = o.MaLMH;
                     tenlmh = o.TenMonHoc;
-                    mt = o.idLMH;
+                    makythi = o.idLMH;
                     hesodiem = o.TrongSo;
                     donvi =o.DonVi;
                     // The final weighting is the complement of the mid-term one. For example,
@@ -163,8 +162,8 @@ namespace Project_AutoPoint.Code.service
                     }
                     // The section id goes into maKyThi. The unit code is turned into its display
                     // text by subjectClass.
-                    lop = new LopMonHocObject1 {maLopMonHoc= malmh, TenLopMonHoc = tenlmh, HeSoDiem = hesodiem,
-                        maKyThi = mt, HeSoDiemCuoiKy = trongsocuoiky,DonVi= getDonVi(donvi)};
+                    lop = new LopMonHocObject {maLopMonHoc= malmh, TenLopMonHoc = tenlmh, HeSoDiem = hesodiem,
+                        maKyThi = makythi, HeSoDiemCuoiKy = trongsocuoiky,DonVi= getDonVi(donvi)};
                     list.Add(lop);
                 }
             }
@@ -213,8 +212,8 @@ namespace Project_AutoPoint.Code.service
         private void HeaderCheckBoxClick(CheckBox HCheckBox)
         {
             this.IsHeaderCheckBoxClicked = true;
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridView1.Rows)
-                ((DataGridViewCheckBoxCell)row.Cells["check"]).Value = (object)HCheckBox.Checked;
+            foreach (DataGridViewRow row in this.dataGridView1.Rows)
+                ((DataGridViewCheckBoxCell)row.Cells["check"]).Value = HCheckBox.Checked;
             this.dataGridView1.RefreshEdit();
             this.IsHeaderCheckBoxClicked = false;
         }
@@ -228,9 +227,9 @@ namespace Project_AutoPoint.Code.service
                 this.cb_checkAll.Checked = false;
                 DataGridViewCell cell = this.dataGridView1.Rows[e.RowIndex].Cells["check"];
                 if (cell.FormattedValue.ToString() == "False")
-                    this.dataGridView1.Rows[e.RowIndex].Cells["check"].Value = (object)true;
+                    this.dataGridView1.Rows[e.RowIndex].Cells["check"].Value = true;
                 else
-                    this.dataGridView1.Rows[e.RowIndex].Cells["check"].Value = (object)false;
+                    this.dataGridView1.Rows[e.RowIndex].Cells["check"].Value = false;
             }
         }
  
@@ -325,7 +324,7 @@ namespace Project_AutoPoint.Code.service
 
         private void LoadHocKy()
         {
-            Project_AutoPoint.Bussines.loadMain.LoadTree.busLoadTree btl = new Project_AutoPoint.Bussines.loadMain.LoadTree.busLoadTree();
+            busLoadTree btl = new busLoadTree();
             // Both names must match properties of the items returned by listYear.
             cboHocKy.DisplayMember = "year";
             cboHocKy.ValueMember = "idNamhoc";
@@ -432,7 +431,7 @@ namespace Project_AutoPoint.Code.service
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange((DataGridViewColumn)this.check, (DataGridViewColumn)this.maLMH, (DataGridViewColumn)this.monhoc, (DataGridViewColumn)this.maKyThi, (DataGridViewColumn)this.hesodiem, (DataGridViewColumn)this.trongsocuoiky, (DataGridViewColumn)this.DonVi);
+            this.dataGridView1.Columns.AddRange(this.check, this.maLMH, this.monhoc, this.maKyThi, this.hesodiem, this.trongsocuoiky, this.DonVi);
             this.dataGridView1.Location = new Point(35, 93);
             this.dataGridView1.Name = "dataGridView1";
             dataGridViewCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -509,7 +508,7 @@ namespace Project_AutoPoint.Code.service
             this.cboHocKy.TabIndex = 5;
             this.cboHocKy.SelectedValueChanged += new EventHandler(this.cboHocKy_SelectedValueChanged);
             this.btnResyncHocKy.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.btnResyncHocKy.Image = (Image)Properties.Resources.button_refresh;
+            this.btnResyncHocKy.Image = Properties.Resources.button_refresh;
             this.btnResyncHocKy.Location = new Point(451, 32);
             this.btnResyncHocKy.Name = "btnResyncHocKy";
             this.btnResyncHocKy.Size = new Size(127, 35);
@@ -519,7 +518,7 @@ namespace Project_AutoPoint.Code.service
             this.btnResyncHocKy.UseVisualStyleBackColor = true;
             this.btnResyncHocKy.Click += new EventHandler(this.btnResyncHocKy_Click);
             this.btnResyncLopMonHoc.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.btnResyncLopMonHoc.Image = (Image)Properties.Resources.button_save1;
+            this.btnResyncLopMonHoc.Image = Properties.Resources.button_save1;
             this.btnResyncLopMonHoc.Location = new Point(578, 32);
             this.btnResyncLopMonHoc.Name = "btnResyncLopMonHoc";
             this.btnResyncLopMonHoc.Size = new Size(75, 35);
@@ -560,7 +559,7 @@ namespace Project_AutoPoint.Code.service
             this.progressBar1.Size = new Size(312, 23);
             this.progressBar1.Style = ProgressBarStyle.Marquee;
             this.progressBar1.TabIndex = 12;
-            this.btThoat.Image = (Image)Properties.Resources.button_stop;
+            this.btThoat.Image = Properties.Resources.button_stop;
             this.btThoat.Location = new Point(653, 32);
             this.btThoat.Name = "btThoat";
             this.btThoat.Size = new Size(75, 35);
@@ -574,17 +573,17 @@ namespace Project_AutoPoint.Code.service
             this.BackColor = Color.White;
             
             this.ClientSize = new Size(918, 504);
-            this.Controls.Add((Control)this.btThoat);
-            this.Controls.Add((Control)this.progressBar1);
-            this.Controls.Add((Control)this.chkLimitedByGV);
-            this.Controls.Add((Control)this.lbGiangVien);
-            this.Controls.Add((Control)this.label1);
-            this.Controls.Add((Control)this.btnResyncLopMonHoc);
-            this.Controls.Add((Control)this.btnResyncHocKy);
-            this.Controls.Add((Control)this.label3);
-            this.Controls.Add((Control)this.cboHocKy);
-            this.Controls.Add((Control)this.cb_checkAll);
-            this.Controls.Add((Control)this.dataGridView1);
+            this.Controls.Add(this.btThoat);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.chkLimitedByGV);
+            this.Controls.Add(this.lbGiangVien);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnResyncLopMonHoc);
+            this.Controls.Add(this.btnResyncHocKy);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cboHocKy);
+            this.Controls.Add(this.cb_checkAll);
+            this.Controls.Add(this.dataGridView1);
             this.Name = "addClass";
             this.Text = "Tải danh sách lớp môn học";
             this.WindowState = FormWindowState.Maximized;
