@@ -109,10 +109,10 @@ namespace Project_AutoPoint.Tests
             Open();
             Ui.Call(form, "loadCrystal", id, 1);
             Assert.Equal("", Ui.Get<Label>(form, "label1").Text);
-            byte[] image = ((MemoryStream)Ui.Call(form, "encodePDF41", id, 1)).ToArray();
+            byte[] image = ((MemoryStream)Ui.Call(form, "encodeBarcode", id, 1)).ToArray();
             BarcodeReader reader = new BarcodeReader { Options = { PossibleFormats = new[] { BarcodeFormat.CODE_39 }, UseCode39ExtendedMode = true, TryHarder = true } };
             Assert.Equal("$7-8-9$20241$0.3$MAT1041 3$KT01", reader.Decode(new Bitmap(new MemoryStream(image))).Text);
-            Assert.Empty(((MemoryStream)Ui.Call(form, "encodePDF41", id, 2)).ToArray());
+            Assert.Empty(((MemoryStream)Ui.Call(form, "encodeBarcode", id, 2)).ToArray());
         }
 
         [Fact]

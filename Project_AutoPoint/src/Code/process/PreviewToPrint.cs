@@ -158,7 +158,7 @@ namespace Project_AutoPoint.Code.process
         /// </summary>
         /// <param name="_idLMH"></param>
         /// <returns></returns>
-        private MemoryStream encodePDF41(string _idLMH, int No)
+        private MemoryStream encodeBarcode(string _idLMH, int No)
         {
             EaseWinControl ease = new EaseWinControl();
             ease.TopComment = "";
@@ -177,7 +177,7 @@ namespace Project_AutoPoint.Code.process
                 label1.Text = "";
                 // Fields are joined as "$scores$year$weight$class code$exam code". A '$' inside a
                 // field would shift the fields for whoever splits this text.
-                ease.TextToEncode = "$" + x + "$" + _idnamhoc + "$" + _dtp1 + "$" + _maLMH + "$" + _maMonHoc + "";
+                ease.TextToEncode = "$" + x + "$" + _idnamhoc + "$" + _dtp1 + "$" + _maLMH + "$" + _maMonHoc;
                 ease.TopMargin = 100;
                 ease.LeftMargin = 100;
                 ease.PDFModuleHeight = 20;
@@ -323,7 +323,7 @@ namespace Project_AutoPoint.Code.process
         {
             // The barcode is built first because it sets label1, and label1 decides below which
             // report template is loaded.
-            Byte[] b = encodePDF41(_idLMH, No).ToArray();
+            Byte[] b = encodeBarcode(_idLMH, No).ToArray();
             ts_trang.Text = No.ToString() + "/" + NumPage.ToString();
             tb_page.Text = No.ToString() + "/" + NumPage.ToString();
             // Only this branch loads into rptDoc and adds tblInfoPrint. The other branch loads a
@@ -481,7 +481,7 @@ namespace Project_AutoPoint.Code.process
             {
                 // Each page is also written to a file with this name in the current directory,
                 // replacing any earlier file of that name.
-                string path = "BangDiem_" + _idLMH.ToString() + "_P" + no.ToString() + ".pdf";
+                string path = "BangDiem_" + _idLMH + "_P" + no.ToString() + ".pdf";
                 skipRow = (no - 1) * CoutRow;
                 loadCrystal(_idLMH, no);
                 rptDoc.ExportToDisk(ExportFormatType.PortableDocFormat, path);
@@ -497,7 +497,7 @@ namespace Project_AutoPoint.Code.process
                 file.Dispose();
             }
             loadCrystal(_idLMH, PageIndex);
-            string pathin = "BangDiem_" + _idLMH.ToString() + ".pdf";
+            string pathin = "BangDiem_" + _idLMH + ".pdf";
             // The merged file is saved to the current directory and opened with the program
             // Windows associates with .pdf files.
             newdDoc.Save(pathin);
