@@ -75,7 +75,7 @@ namespace Project_AutoPoint.DataAccess.login
             IQueryable<UserOject> ListUser;
            
                 DR = new DataEntities2();
-                ListUser = DR.tbUses.Select(_user => new Project_AutoPoint.BussinesOject.UserOject()
+                ListUser = DR.tbUses.Select(_user => new UserOject()
                 {
                     HoTen = _user.HoTen,
                     Password = _user.Passwork,

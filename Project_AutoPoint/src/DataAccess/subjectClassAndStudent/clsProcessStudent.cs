@@ -6,13 +6,13 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
 {
     public class clsProcessStudent
     {
-        DataEntities2 DR2;
+        DataEntities2 DR;
         internal int UpdateInfo(SinhVienObject sinhVienObject)
         {
             try
             {
-                DR2 = new DataEntities2();
-                var sv = DR2.tbSinhViens.Where(_sv => _sv.IdSinhVien == sinhVienObject.idSinhVien).First();
+                DR = new DataEntities2();
+                var sv = DR.tbSinhViens.Where(_sv => _sv.IdSinhVien == sinhVienObject.idSinhVien).First();
                 sv.LopQuanLy = sinhVienObject.LopQuanLy;
                 sv.MaSinhVien = sinhVienObject.maSinhVien;
                 sv.NgaySinh = sinhVienObject.NgaySinh;
@@ -20,7 +20,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
                 string[] ar = sinhVienObject.TenSinhVien.Split(' ');
                 sv.tenSV = ar[ar.Length - 1] + sinhVienObject.TenSinhVien;
                 
-                DR2.SaveChanges();
+                DR.SaveChanges();
                 return 1;
             }
             catch 
@@ -33,7 +33,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
         {
             try
             {
-                DR2 = new DataEntities2();
+                DR = new DataEntities2();
                 tbSinhVien sv = new tbSinhVien();
                 sv.IdSinhVien = getIdSv();
                 sv.MaSinhVien = sinhVienObject.maSinhVien;
@@ -47,8 +47,8 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
                 string[] ar = sinhVienObject.TenSinhVien.Split(' ');
                 sv.tenSV = ar[ar.Length-1] + sinhVienObject.TenSinhVien;
                 
-                DR2.AddTotbSinhViens(sv);
-                DR2.SaveChanges();
+                DR.AddTotbSinhViens(sv);
+                DR.SaveChanges();
                 return 1;
             }
             catch 
@@ -59,8 +59,8 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
 
         internal int checkStudent(SinhVienObject sinhVienObject)
         {
-            DR2 = new DataEntities2();
-            var LMH = (from _lmh in DR2.tbSinhViens
+            DR = new DataEntities2();
+            var LMH = (from _lmh in DR.tbSinhViens
                        where _lmh.MaSinhVien == sinhVienObject.maSinhVien &&
                        _lmh.idLopMonHoc==sinhVienObject.idLMH
                        select _lmh).Count();
@@ -69,8 +69,8 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
 
         internal int checkUpdateStudent(SinhVienObject sinhVienObject)
         {
-            DR2 = new DataEntities2();
-            var LMH = (from _lmh in DR2.tbSinhViens
+            DR = new DataEntities2();
+            var LMH = (from _lmh in DR.tbSinhViens
                        where _lmh.MaSinhVien == sinhVienObject.maSinhVien 
                        && _lmh.IdSinhVien != sinhVienObject.idSinhVien
                        select _lmh).Count();
@@ -78,11 +78,11 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
         }
         private int getIdSv()
         {
-            DR2 = new DataEntities2();
+            DR = new DataEntities2();
             int id = 0;
             try
             {
-                id = DR2.tbSinhViens.Max(_lmh => _lmh.IdSinhVien);
+                id = DR.tbSinhViens.Max(_lmh => _lmh.IdSinhVien);
                 id = id + 1;
             }
             catch
@@ -94,12 +94,12 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
 
         internal void updateSiSoStudent(int i,int _idlmh)
         {
-            DR2 = new DataEntities2();
+            DR = new DataEntities2();
             try
             {
-                var _lmh = DR2.tbLopMonHocs.Where(_lmh1 => _lmh1.idLMH == _idlmh).First();
+                var _lmh = DR.tbLopMonHocs.Where(_lmh1 => _lmh1.idLMH == _idlmh).First();
                 _lmh.SiSo = i;
-                DR2.SaveChanges();
+                DR.SaveChanges();
             }
             catch 
             {
