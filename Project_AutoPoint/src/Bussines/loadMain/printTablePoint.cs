@@ -47,22 +47,22 @@ namespace Project_AutoPoint.Bussines.loadMain
             // Sorting by name before Skip/Take keeps pages consistent. With skipRow 30 and
             // countPage 30, students 31 to 60 are returned. DiemThanhPhan is kept raw here, and
             // dtp1 gets the same string.
-            var LMH = (from _user in LT.LoadSinhVien()
-                       where (_user.idLMH == int.Parse(idlmh))
-                       orderby(_user.TenSinhVien) descending
+            var query = (from _sv in LT.LoadSinhVien()
+                       where (_sv.idLMH == int.Parse(idlmh))
+                       orderby(_sv.TenSinhVien) descending
                        select new SinhVienObject
                        {
-                           maLopMonHoc = _user.maLopMonHoc,
-                           idSinhVien = _user.idSinhVien,
-                           DiemThanhPhan = _user.DiemThanhPhan,
-                           LopQuanLy = _user.LopQuanLy,
-                           maSinhVien = _user.maSinhVien,
-                           NgaySinh = _user.NgaySinh,
-                           TenSinhVien = _user.TenSinhVien,
-                           TongDiem = _user.TongDiem,
-                           dtp1 = _user.DiemThanhPhan,
+                           maLopMonHoc = _sv.maLopMonHoc,
+                           idSinhVien = _sv.idSinhVien,
+                           DiemThanhPhan = _sv.DiemThanhPhan,
+                           LopQuanLy = _sv.LopQuanLy,
+                           maSinhVien = _sv.maSinhVien,
+                           NgaySinh = _sv.NgaySinh,
+                           TenSinhVien = _sv.TenSinhVien,
+                           TongDiem = _sv.TongDiem,
+                           dtp1 = _sv.DiemThanhPhan,
                        }).Skip(skipRow).Take(countPage);
-            SVO = LMH.ToList();
+            SVO = query.ToList();
             return SVO;
         }
     }

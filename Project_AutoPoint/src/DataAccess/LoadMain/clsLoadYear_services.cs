@@ -17,7 +17,7 @@ namespace Project_AutoPoint.DataAccess.LoadMain
             {
                 DR = new DataEntities2();
 
-                count = DR.tbNamHocs.Where(_user => _user.idNamhoc == idNamHoc).Count();
+                count = DR.tbNamHocs.Where(_year => _year.idNamhoc == idNamHoc).Count();
                 if (count > 0)
                 {
                     return false;

@@ -20,12 +20,12 @@ namespace Project_AutoPoint.DataAccess.LoadMain
             try
             {
                 int id = int.Parse(idlmh);
-                var query = (from _user in DR.tbLopMH_Diem.Where(_user => _user.idLMH == id).OrderByDescending(_user => _user.No)
+                var query = (from _lmhD in DR.tbLopMH_Diem.Where(_lmhD => _lmhD.idLMH == id).OrderByDescending(_lmhD => _lmhD.No)
                              select new LmhDiemObject
                              {
-                                 idLMH = _user.idLMH,
-                                 ListDiem = _user.ListDiem,
-                                 No = _user.No,
+                                 idLMH = _lmhD.idLMH,
+                                 ListDiem = _lmhD.ListDiem,
+                                 No = _lmhD.No,
                              });
                 lmhDiems = query.ToList();
             }

@@ -34,7 +34,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-               foreach (var sv in DR.tbSinhViens.Where(_lmh => _lmh.idLopMonHoc == LMH.idLMH))
+               foreach (var sv in DR.tbSinhViens.Where(_sv => _sv.idLopMonHoc == LMH.idLMH))
                 sv.maLopMonHoc = LMH.maLopMonHoc;
                 DR.SaveChanges();
             }
@@ -50,8 +50,8 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-                var nam = DR.tbLopMonHocs.OrderByDescending(_user => _user.Namhoc).Select(_user => _user.idLMH).Max();
-                return nam+1;
+                var id = DR.tbLopMonHocs.OrderByDescending(_lmh => _lmh.Namhoc).Select(_lmh => _lmh.idLMH).Max();
+                return id+1;
             }
             catch 
             {
@@ -112,9 +112,9 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-                var sv = (from _lmh in DR.tbSinhViens
-                          where _lmh.idLopMonHoc == idLMH
-                          select _lmh).Count();
+                var sv = (from _sv in DR.tbSinhViens
+                          where _sv.idLopMonHoc == idLMH
+                          select _sv).Count();
                 return sv;
             }
             catch (Exception )
@@ -137,10 +137,10 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-                var lmh = from _lmh in DR.tbSinhViens
-                          where _lmh.idLopMonHoc == idLMH
-                          select _lmh;
-                foreach (var it in lmh)
+                var sv = from _sv in DR.tbSinhViens
+                          where _sv.idLopMonHoc == idLMH
+                          select _sv;
+                foreach (var it in sv)
                 {
                     DR.tbSinhViens.DeleteObject(it);
                 }
@@ -156,10 +156,10 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             try
             {
                 DR = new DataEntities2();
-                var lmh = (from _lmh in DR.tbSinhViens
-                           where _lmh.IdSinhVien == idsv
-                           select _lmh).Single();
-                DR.tbSinhViens.DeleteObject(lmh);
+                var sv = (from _sv in DR.tbSinhViens
+                           where _sv.IdSinhVien == idsv
+                           select _sv).Single();
+                DR.tbSinhViens.DeleteObject(sv);
                 DR.SaveChanges();
                 return 1;
             }

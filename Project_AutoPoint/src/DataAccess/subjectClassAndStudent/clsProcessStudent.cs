@@ -60,21 +60,21 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
         internal int checkStudent(SinhVienObject sinhVienObject)
         {
             DR = new DataEntities2();
-            var LMH = (from _lmh in DR.tbSinhViens
-                       where _lmh.MaSinhVien == sinhVienObject.maSinhVien &&
-                       _lmh.idLopMonHoc==sinhVienObject.idLMH
-                       select _lmh).Count();
-            return LMH;
+            var count = (from _sv in DR.tbSinhViens
+                       where _sv.MaSinhVien == sinhVienObject.maSinhVien &&
+                       _sv.idLopMonHoc==sinhVienObject.idLMH
+                       select _sv).Count();
+            return count;
         }
 
         internal int checkUpdateStudent(SinhVienObject sinhVienObject)
         {
             DR = new DataEntities2();
-            var LMH = (from _lmh in DR.tbSinhViens
-                       where _lmh.MaSinhVien == sinhVienObject.maSinhVien 
-                       && _lmh.IdSinhVien != sinhVienObject.idSinhVien
-                       select _lmh).Count();
-            return LMH;
+            var count = (from _sv in DR.tbSinhViens
+                       where _sv.MaSinhVien == sinhVienObject.maSinhVien 
+                       && _sv.IdSinhVien != sinhVienObject.idSinhVien
+                       select _sv).Count();
+            return count;
         }
         private int getIdSv()
         {
@@ -82,7 +82,7 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             int id = 0;
             try
             {
-                id = DR.tbSinhViens.Max(_lmh => _lmh.IdSinhVien);
+                id = DR.tbSinhViens.Max(_sv => _sv.IdSinhVien);
                 id = id + 1;
             }
             catch
@@ -97,8 +97,8 @@ namespace Project_AutoPoint.DataAccess.subjectClassAndStudent
             DR = new DataEntities2();
             try
             {
-                var _lmh = DR.tbLopMonHocs.Where(_lmh1 => _lmh1.idLMH == _idlmh).First();
-                _lmh.SiSo = i;
+                var lmh = DR.tbLopMonHocs.Where(_lmh => _lmh.idLMH == _idlmh).First();
+                lmh.SiSo = i;
                 DR.SaveChanges();
             }
             catch 

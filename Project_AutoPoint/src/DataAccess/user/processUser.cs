@@ -10,12 +10,12 @@ namespace Project_AutoPoint.DataAccess.user
             try
             {
                 DR = new DataEntities2();
-                var _lmh = (from _sv in DR.tbUses
-                            select _sv).First();
-                _lmh.HoTen = userOject.HoTen;
-                _lmh.MaGiaoVien = userOject.MaGiaoVien;
-                _lmh.Link_Daotao = userOject.Link_Daotao;
-                _lmh.TenCoSoDaoTao =userOject.CoSoDaoTao;
+                var user = (from _user in DR.tbUses
+                            select _user).First();
+                user.HoTen = userOject.HoTen;
+                user.MaGiaoVien = userOject.MaGiaoVien;
+                user.Link_Daotao = userOject.Link_Daotao;
+                user.TenCoSoDaoTao =userOject.CoSoDaoTao;
                 DR.SaveChanges();
                 return 1;
             }
@@ -30,10 +30,10 @@ namespace Project_AutoPoint.DataAccess.user
             try
             {
                 DR = new DataEntities2();
-                var _lmh = (from _sv in DR.tbUses
-                            where _sv.UserName==UserName
-                            select _sv).First();
-                _lmh.Passwork = pass;
+                var user = (from _user in DR.tbUses
+                            where _user.UserName==UserName
+                            select _user).First();
+                user.Passwork = pass;
                 DR.SaveChanges();
                 return 1;
             }

@@ -82,18 +82,18 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
         {
             LT = new clsLoadTree();
             List<LopMonHocObject> LMH = new List<LopMonHocObject>();
-            var lopmonhoc = from _user in LT.LoadLopMonHoc()
-                            where _user.year == namhoc
+            var lopmonhoc = from _lmh in LT.LoadLopMonHoc()
+                            where _lmh.year == namhoc
                             select new LopMonHocObject
                             {
-                                maLopMonHoc = _user.maLopMonHoc,
-                                TenLopMonHoc = _user.TenLopMonHoc,
-                                year = _user.year,
-                                HeSoDiem = getDiemGiuaKy(_user.HeSoDiem),
-                                HeSoDiemCuoiKy = getDiemCuoiKy(_user.HeSoDiem),
-                                idLMH = _user.idLMH,
-                                maKyThi = _user.maKyThi,
-                                SiSo = _user.SiSo
+                                maLopMonHoc = _lmh.maLopMonHoc,
+                                TenLopMonHoc = _lmh.TenLopMonHoc,
+                                year = _lmh.year,
+                                HeSoDiem = getDiemGiuaKy(_lmh.HeSoDiem),
+                                HeSoDiemCuoiKy = getDiemCuoiKy(_lmh.HeSoDiem),
+                                idLMH = _lmh.idLMH,
+                                maKyThi = _lmh.maKyThi,
+                                SiSo = _lmh.SiSo
                             };
             LMH = lopmonhoc.ToList();
             return LMH;
@@ -121,21 +121,21 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
         {
             LT = new clsLoadTree();
             List<SinhVienObject> SVO = new List<SinhVienObject>();
-            var LMH = from _user in LT.LoadSinhVien()
-                      where _user.idLMH == int.Parse(idLopMonHoc)
+            var query = from _sv in LT.LoadSinhVien()
+                      where _sv.idLMH == int.Parse(idLopMonHoc)
                       select new SinhVienObject
                       {
-                          maLopMonHoc = _user.maLopMonHoc,
-                          idSinhVien = _user.idSinhVien,
-                          DiemThanhPhan = diemthanhphan(_user.DiemThanhPhan, 0),
-                          DiemThanhPhan1 = diemthanhphan(_user.DiemThanhPhan, 1),
-                          LopQuanLy = _user.LopQuanLy,
-                          maSinhVien = _user.maSinhVien,
-                          NgaySinh = _user.NgaySinh,
-                          TenSinhVien = _user.TenSinhVien,
-                          show_TongDiem = getDiemTong(trongso,diemthanhphan(_user.DiemThanhPhan,0), diemthanhphan(_user.DiemThanhPhan, 1)).ToString()
+                          maLopMonHoc = _sv.maLopMonHoc,
+                          idSinhVien = _sv.idSinhVien,
+                          DiemThanhPhan = diemthanhphan(_sv.DiemThanhPhan, 0),
+                          DiemThanhPhan1 = diemthanhphan(_sv.DiemThanhPhan, 1),
+                          LopQuanLy = _sv.LopQuanLy,
+                          maSinhVien = _sv.maSinhVien,
+                          NgaySinh = _sv.NgaySinh,
+                          TenSinhVien = _sv.TenSinhVien,
+                          show_TongDiem = getDiemTong(trongso,diemthanhphan(_sv.DiemThanhPhan,0), diemthanhphan(_sv.DiemThanhPhan, 1)).ToString()
                       };
-            SVO = LMH.ToList();
+            SVO = query.ToList();
             return SVO;
         }
         /// <summary>
@@ -158,21 +158,21 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
         public LopMonHocObject GetLopMonHocbyIdLMH(string idlmh)
         {
             LT = new clsLoadTree();
-            var sv = (from _user in LT.LoadLopMonHoc()
-                      where (_user.idLMH == int.Parse(idlmh))
+            var lmh = (from _lmh in LT.LoadLopMonHoc()
+                      where (_lmh.idLMH == int.Parse(idlmh))
                       select new LopMonHocObject
                       {
-                          maLopMonHoc = _user.maLopMonHoc,
-                          TenLopMonHoc = _user.TenLopMonHoc,
-                          year = _user.year,
-                          HeSoDiem = getDiemGiuaKy(_user.HeSoDiem),
-                          HeSoDiemCuoiKy = getDiemCuoiKy(_user.HeSoDiem),
-                          idLMH = _user.idLMH,
-                          maKyThi = _user.maKyThi,
-                          SiSo = _user.SiSo,
-                          DonVi = _user.DonVi
+                          maLopMonHoc = _lmh.maLopMonHoc,
+                          TenLopMonHoc = _lmh.TenLopMonHoc,
+                          year = _lmh.year,
+                          HeSoDiem = getDiemGiuaKy(_lmh.HeSoDiem),
+                          HeSoDiemCuoiKy = getDiemCuoiKy(_lmh.HeSoDiem),
+                          idLMH = _lmh.idLMH,
+                          maKyThi = _lmh.maKyThi,
+                          SiSo = _lmh.SiSo,
+                          DonVi = _lmh.DonVi
                       }).First();
-            return sv;
+            return lmh;
         }
 
         internal void SaveDiemThanhPhan(string trongsoTP, int idlmh)

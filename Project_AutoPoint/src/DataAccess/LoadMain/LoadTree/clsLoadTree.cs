@@ -17,10 +17,10 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
         {
             List<yearObject> lsyear = new List<yearObject>();
             DR = new DataEntities2();
-            lsyear = DR.tbNamHocs.OrderByDescending(_user=>_user.idNamhoc).Select(_user=> new yearObject()
+            lsyear = DR.tbNamHocs.OrderByDescending(_year=>_year.idNamhoc).Select(_year=> new yearObject()
             {
-                idNamhoc=_user.idNamhoc,
-                year=_user.TenNamHoc,
+                idNamhoc=_year.idNamhoc,
+                year=_year.TenNamHoc,
                 
             }).ToList();
             return lsyear;
@@ -30,16 +30,16 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
         {
             List<LopMonHocObject> ls = new List<LopMonHocObject>();
             DR = new DataEntities2();
-            ls = DR.tbLopMonHocs.Select(_user => new LopMonHocObject()
+            ls = DR.tbLopMonHocs.Select(_lmh => new LopMonHocObject()
             {
-               maLopMonHoc =_user.MaLopMonHoc,
-               TenLopMonHoc=_user.TenLopMonHoc,
-               year=_user.Namhoc,
-               HeSoDiem=_user.HeSoDiemThanhPhan ,
-               idLMH=_user.idLMH,
-               maKyThi =_user.maKyThi,
-               DonVi =_user.DonVi,
-               SiSo=_user.SiSo ,
+               maLopMonHoc =_lmh.MaLopMonHoc,
+               TenLopMonHoc=_lmh.TenLopMonHoc,
+               year=_lmh.Namhoc,
+               HeSoDiem=_lmh.HeSoDiemThanhPhan ,
+               idLMH=_lmh.idLMH,
+               maKyThi =_lmh.maKyThi,
+               DonVi =_lmh.DonVi,
+               SiSo=_lmh.SiSo ,
             }).Distinct().OrderByDescending(_lmh => _lmh.year).ToList();
             return ls;
         }
@@ -48,19 +48,19 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
         {
             List<SinhVienObject> ls = new List<SinhVienObject>();
             DR = new DataEntities2();
-            ls = DR.tbSinhViens.OrderBy(_user => _user.tenSV).Select(_user => new SinhVienObject()
+            ls = DR.tbSinhViens.OrderBy(_sv => _sv.tenSV).Select(_sv => new SinhVienObject()
             {
                 
-                maLopMonHoc = _user.maLopMonHoc,
-                idSinhVien = _user.IdSinhVien,
-                TenSinhVien = _user.TenSinhVien,
-                LopQuanLy = _user.LopQuanLy,
-                maSinhVien = _user.MaSinhVien,
-                NgaySinh = _user.NgaySinh,
-                DiemThanhPhan = _user.tongDiemThanhPhan,
-                TongDiem=_user.DiemTong,
-                idLMH=_user.idLopMonHoc.Value,
-                idThiCuoiKy=_user.idThiCuoiKy,
+                maLopMonHoc = _sv.maLopMonHoc,
+                idSinhVien = _sv.IdSinhVien,
+                TenSinhVien = _sv.TenSinhVien,
+                LopQuanLy = _sv.LopQuanLy,
+                maSinhVien = _sv.MaSinhVien,
+                NgaySinh = _sv.NgaySinh,
+                DiemThanhPhan = _sv.tongDiemThanhPhan,
+                TongDiem=_sv.DiemTong,
+                idLMH=_sv.idLopMonHoc.Value,
+                idThiCuoiKy=_sv.idThiCuoiKy,
 
             }).ToList();
             return ls;
@@ -74,7 +74,7 @@ namespace Project_AutoPoint.DataAccess.LoadMain.LoadTree
         internal void SaveDiemThanhPhan(string trongsoTP, int idlmh)
         {
             DR = new DataEntities2();
-            tbLopMonHoc entity = DR.tbLopMonHocs.Where(_user => _user.idLMH == idlmh).First();
+            tbLopMonHoc entity = DR.tbLopMonHocs.Where(_lmh => _lmh.idLMH == idlmh).First();
             entity.HeSoDiemThanhPhan = trongsoTP;
             DR.SaveChanges();
         }
