@@ -65,8 +65,9 @@ namespace Project_AutoPoint.Bussines.loadMain.LoadTree
         {
             try
             {
-                double dgk = double.Parse(diemGiuaKy.Split('-')[0]);
-                return diemGiuaKy.Split('-')[0];
+                string dgk = diemGiuaKy.Split('-')[0];
+                double.Parse(dgk);
+                return dgk;
             }
             catch
             {
